@@ -182,14 +182,16 @@ public class GameTests {
 	[Fact]
 	public void BottlesDriftLeftAndGoPastMinusEleven() {
 		Run("click StartButton");
-		while (Find("Water(Clone)") == null)
+		for (int i = 0; i < 60 && Find("Water(Clone)") == null; i++)
 			Run("wait 1");
 		GameObject bottle = Find("Water(Clone)");
+		Assert.NotNull(bottle);
 		float x = bottle.transform.position.x;
 		Run("wait 1");
 		Assert.True(bottle.transform.position.x < x - 1.9f);
-		while (Engine.scene.Contains(bottle))
+		for (int i = 0; i < 150 && Engine.scene.Contains(bottle); i++)
 			Run("wait 0.1");
+		Assert.DoesNotContain(bottle, Engine.scene);
 		Assert.True(bottle.transform.position.x < -11);
 	}
 }
