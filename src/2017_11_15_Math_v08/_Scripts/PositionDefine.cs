@@ -16,13 +16,13 @@ public class PositionDefine : MonoBehaviour {
                 if (i == 0)//屏幕前方上侧的第一层
                     position[i, j] = new Vector3(-2.1f + 1.4f * j, 7, 0);
                 else if (i == 2)//屏幕水面冰块
-                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * (float)j,
+                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * j,
                         6.2f - 2 * i, 0);
                 else if (i == 5)//海底一层
-                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * (float)j,
+                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * j,
                         -8, 0);
                 else//屏幕前方除开第一层，水面，海下之后的三层
-                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * (float)j,
+                    position[i, j] = new Vector3(-2.1f - (i - 1f) * 1.05f + (0.7f + i * 0.7f) * j,
                         6 - 2 * i, 0);
             }
 		}
