@@ -13,8 +13,6 @@ public class IslandBigController : MonoBehaviour {
 	void Update () {
 		
 		if(QuestionController.moveBack == true){ //每次点击交换后，消失不用的图层
-			float distance = Vector3.Distance(transform.position,targetPosition); //计算交换的两个图标的距离
-			float speed = distance * Time.deltaTime * 5 / 1.9f;  //m/s
 			transform.position =  Vector3.MoveTowards(transform.position,targetPosition,Time.deltaTime*5);
 		}
 		
