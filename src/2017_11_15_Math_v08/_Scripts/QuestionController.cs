@@ -95,11 +95,11 @@ public class QuestionController : MonoBehaviour {
 			return (num1 - num2);
 		}else if( symbol.Equals( "*")){
 			num1 = Random.Range(1, (numMax/2-1) )+1;
-			num2 = Random.Range(1,Mathf.FloorToInt(numMax/num1)-1)+1;
+			num2 = Random.Range(1,numMax/num1-1)+1;
 			return (num1 * num2);
 		}else if( symbol.Equals( "/")){//无余数的除法
 			num1 = Random.Range(1, (numMax/2-1) )+1;
-			num2 = Random.Range(1,Mathf.FloorToInt(numMax/num1)-1)+1;
+			num2 = Random.Range(1,numMax/num1-1)+1;
 			int tempNum = num1;
 			num1 = num1 * num2;
 			return tempNum;     // 被除数/除数=商
@@ -127,14 +127,14 @@ public class QuestionController : MonoBehaviour {
 	}
 	
 	private int  GetRandomAnswer(int n1,int n2,int n3,int n4){
-		int randomAnswer = Mathf.FloorToInt(Random.Range(0,numMax-2))+1;
+		int randomAnswer = Random.Range(0,numMax-2)+1;
 		
 		while(randomAnswer == n1 || 
 		      randomAnswer == n2 || 
 		      randomAnswer == n3 || 
 		      randomAnswer == n4){
 			
-			randomAnswer = Mathf.FloorToInt(Random.Range(0,numMax-2))+1;
+			randomAnswer = Random.Range(0,numMax-2)+1;
 		}
 		return randomAnswer;
 	}
